@@ -100,3 +100,23 @@ CREATE TABLE Version (
     DbVersionTool INTEGER NOT NULL PRIMARY KEY
 );
 INSERT INTO Version (DbVersionTool) VALUES (1);
+-- Changed keys and deleted employees cascade, as the import's merge and the staff tab expect.
+CREATE TRIGGER Mandant_ID_Cascade AFTER UPDATE OF MandantenID ON Mandant BEGIN
+    UPDATE Konfigurationsgruppen SET FK_MandantenID = NEW.MandantenID WHERE FK_MandantenID = OLD.MandantenID;
+    UPDATE Mitarbeiter SET FK_MandantenID = NEW.MandantenID WHERE FK_MandantenID = OLD.MandantenID;
+    UPDATE Ausfallschluessel SET FK_MandantenID = NEW.MandantenID WHERE FK_MandantenID = OLD.MandantenID;
+    UPDATE StandardArbeitszeit SET FK_MandantenID = NEW.MandantenID WHERE FK_MandantenID = OLD.MandantenID;
+    UPDATE Feiertagart SET FK_MandantID = NEW.MandantenID WHERE FK_MandantID = OLD.MandantenID;
+END;
+CREATE TRIGGER Mitarbeiter_ID_Cascade AFTER UPDATE OF PersID ON Mitarbeiter BEGIN
+    UPDATE Arbeitszeitraum SET FK_PersID = NEW.PersID WHERE FK_PersID = OLD.PersID;
+END;
+CREATE TRIGGER Ausfallschluessel_ID_Cascade AFTER UPDATE OF AusfallschluesselID ON Ausfallschluessel BEGIN
+    UPDATE Arbeitstag SET FK_Ausfallschluessel = NEW.AusfallschluesselID WHERE FK_Ausfallschluessel = OLD.AusfallschluesselID;
+    UPDATE StandardArbeitszeit SET FK_Ausfallschluessel = NEW.AusfallschluesselID WHERE FK_Ausfallschluessel = OLD.AusfallschluesselID;
+END;
+CREATE TRIGGER Mitarbeiter_Delete_Cascade AFTER DELETE ON Mitarbeiter BEGIN
+    DELETE FROM Pause WHERE FK_ArbeitstagID IN (SELECT ArbeitstagID FROM Arbeitstag WHERE FK_ArbeitszeitraumID IN (SELECT ArbeitszeitraumID FROM Arbeitszeitraum WHERE FK_PersID = OLD.PersID));
+    DELETE FROM Arbeitstag WHERE FK_ArbeitszeitraumID IN (SELECT ArbeitszeitraumID FROM Arbeitszeitraum WHERE FK_PersID = OLD.PersID);
+    DELETE FROM Arbeitszeitraum WHERE FK_PersID = OLD.PersID;
+END;

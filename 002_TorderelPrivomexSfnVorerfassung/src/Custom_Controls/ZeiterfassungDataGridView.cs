@@ -21,5 +21,21 @@ namespace Torderel.Privomex.SfnVorerfassung.Custom_Controls
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        // Mono entfernt markierte Zeilen mit Entf, ohne UserDeletingRow auszulösen
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && this.SelectedRows.Count > 0)
+            {
+                foreach (DataGridViewRow row in this.SelectedRows.Cast<DataGridViewRow>().ToList())
+                {
+                    DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                    this.OnUserDeletingRow(args);
+                    if (!args.Cancel) this.Rows.Remove(row);
+                }
+                return true;
+            }
+            return base.ProcessDataGridViewKey(e);
+        }
     }
 }

@@ -27,7 +27,9 @@ using Torderel.Privomex.SfnVorerfassung.Interfaces;
 using System.Reflection;
 using Torderel.Privomex.SfnVorerfassung.Plugin;
 using Torderel.Privomex.SfnVorerfassung.StandardwerteDataSetTableAdapters;
-using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
+using ArbeitstagTableAdapter = Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters.ArbeitstagTableAdapter;
+using PauseTableAdapter = Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters.PauseTableAdapter;
+using ArbeitszeitraumTableAdapter = Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters.ArbeitszeitraumTableAdapter;
 
 namespace Torderel.Privomex.SfnVorerfassung.Forms
 {

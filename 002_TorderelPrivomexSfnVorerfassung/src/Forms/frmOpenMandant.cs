@@ -145,6 +145,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 				// throws in each step and ends here.
 				try
 				{
+					protokollDT.Clear();
 					this.MergeMandant(ds);
 					this.MergeMitarbeiter(ds);
 					this.MergeAusfallschluessel(ds);
@@ -357,6 +358,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
 				if (NewFeiertageDS.Feiertag.FindByFeiertagID(FeiertagID) == null)
 				{
+					StandardwerteDataSet.FeiertagRow geloescht = (StandardwerteDataSet.FeiertagRow)feiertagRow;
+					protokollDT.AddLoeschProtokollRow("Feiertag", geloescht.Datum.ToShortDateString() + (geloescht.IsBezeichnungNull() ? "" : " " + geloescht.Bezeichnung));
 					standardwerteDataSet.Feiertag.FindByFeiertagID(((StandardwerteDataSet.FeiertagRow)feiertagRow).FeiertagID).Delete();
 				}
 			}
@@ -377,6 +380,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
 				if (NewFeiertagartenDS.Feiertagart.FindByFeiertagartID(FeiertagartID) == null)
 				{
+					protokollDT.AddLoeschProtokollRow("Feiertagart", row.IsBezeichnungNull() ? "" : row.Bezeichnung);
 					row.Delete();
 				}
 			}

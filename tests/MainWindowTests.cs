@@ -1,0 +1,78 @@
+/*
+ * Tests of the main window as the designer part builds it: nested for the sample client (as the
+ * main tool opens it) it loads the current month into the entry grid, and the View menu's
+ * cost-centre choice is stored with the client. No path here reaches a MessageBox.
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torderel.Privomex.SfnVorerfassung.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class MainWindowTests
+    {
+        private static T Feld<T>(ZeiterfassungForm form, string name)
+        {
+            return (T)typeof(ZeiterfassungForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static ZeiterfassungForm Oeffnen(TestClient client)
+        {
+            string dataPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, dataPath, true, client.MandantenID, null);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void NestedWindowLoadsCurrentMonthForFirstEmployee()
+        {
+            TestClient client = TestDatabase.CreateWithClient();
+            ZeiterfassungForm form = Oeffnen(client);
+            try
+            {
+                DataGridView grid = Feld<DataGridView>(form, "dataGV_Zeiterfassung");
+                DateTime erster = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+                int tage = DateTime.DaysInMonth(erster.Year, erster.Month);
+
+                Assert.Equal(client.PersID1, Feld<ComboBox>(form, "comboPersNr").SelectedValue);
+                Assert.Equal(tage + 1, grid.Rows.Count);
+                Assert.Equal(Enumerable.Range(0, tage + 1).Select(i => erster.AddDays(i)),
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => DateTime.Parse(r.Cells["DatumColumn"].Value.ToString())));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(client.KeyArbeit, r.Cells["Ausfallschluessel"].Value));
+                // nested: only the entry tab stays
+                Assert.Equal(1, Feld<TabControl>(form, "tc_Zeitvorerfassung").TabCount);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CostCentreChoiceIsKeptWithClient()
+        {
+            TestClient client = TestDatabase.CreateWithClient();
+            ZeiterfassungForm form = Oeffnen(client);
+            Assert.False(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);
+            Feld<ToolStripMenuItem>(form, "kostenstelToolStripMenuItem").PerformClick();
+            Assert.True(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);
+            form.Close();
+
+            form = Oeffnen(client);
+            try
+            {
+                Assert.True(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);
+                Assert.True(Feld<DataGridViewColumn>(form, "StandardwerteKostenstelleColumn").Visible);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
