@@ -87,9 +87,9 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                     }
                     else
                     {
-                        // Commits the edit first, then overwrites the committed value with the
-                        // normalised time string.
-                        standardArbeitszeitDataGridView.EndEdit();
+                        // The editor takes the normalised time string, which the grid then commits;
+                        // EndEdit here would raise CellValidating again under Mono.
+                        standardArbeitszeitDataGridView.EditingControl.Text = convert;
                         cell.Value = convert;
                     }
                 }
@@ -170,7 +170,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                     }
                     else
                     {
-                        standardPauseDataGridView.EndEdit();
+                        standardPauseDataGridView.EditingControl.Text = convert;
                         cell.Value = convert;
                     }
                 }
