@@ -225,6 +225,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             Graphics g = e.Graphics;
             RectangleF bounds = e.MarginBounds;
             RectangleF printableArea = e.PageSettings.PrintableArea;
+            // Mono gibt keinen bedruckbaren Bereich an; dann gilt die ganze Seite
+            if (printableArea.IsEmpty) printableArea = g.VisibleClipBounds;
 
             #region Active Margins Preconditions
             // Only in preview is the drawing origin moved by the printable area's X/Y offset. Real
