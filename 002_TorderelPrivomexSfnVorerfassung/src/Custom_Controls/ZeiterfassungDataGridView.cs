@@ -22,7 +22,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Custom_Controls
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        // Mono entfernt markierte Zeilen mit Entf, ohne UserDeletingRow auszulösen
+        // Mono entfernt markierte Zeilen mit Entf, ohne UserDeletingRow auszulösen: hier vorher auslösen
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete && this.SelectedRows.Count > 0)
@@ -31,9 +31,10 @@ namespace Torderel.Privomex.SfnVorerfassung.Custom_Controls
                 {
                     DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
                     this.OnUserDeletingRow(args);
-                    if (!args.Cancel) this.Rows.Remove(row);
+                    // eine abgelehnte Zeile bleibt stehen
+                    if (args.Cancel) row.Selected = false;
                 }
-                return true;
+                if (this.SelectedRows.Count == 0) return true;
             }
             return base.ProcessDataGridViewKey(e);
         }
