@@ -14,6 +14,7 @@ using Torderel.Privomex.SfnVorerfassung.Forms;
 using Torderel.Privomex.SfnVorerfassung.Interfaces;
 using Torderel.Privomex.SfnVorerfassung.Security;
 using Xunit;
+using static Tests.Formzugriff;
 using SW = Torderel.Privomex.SfnVorerfassung.StandardwerteDataSetTableAdapters;
 using EZ = Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
 
@@ -21,24 +22,7 @@ namespace Tests
 {
     public class JobTests
     {
-        private const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Privat).Invoke(o, args);
-        }
-
-        private static T Feld<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Privat).GetValue(o);
-        }
-
-        private static string NeuerOrdner()
-        {
-            string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(pfad);
-            return pfad + Path.DirectorySeparatorChar;
-        }
+        private static readonly DateTime Dezember = new DateTime(2026, 12, 1);
 
         // Started as the program starts (not nested): Load shows the client dialog, which a timer
         // answers through its own OpenMandant after checking that it lists the clients.
@@ -67,15 +51,6 @@ namespace Tests
             form.Show();
             timer.Dispose();
             if (fehler != null) throw fehler;
-            return form;
-        }
-
-        // nested for the client, switched to December 2026, as TimeEntryTests opens it
-        private static ZeiterfassungForm Geschachtelt(TestClient client)
-        {
-            ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, NeuerOrdner(), true, client.MandantenID, null);
-            form.Show();
-            Feld<DateTimePicker>(form, "dtpZeitraum").Value = new DateTime(2026, 12, 1);
             return form;
         }
 
@@ -174,7 +149,7 @@ namespace Tests
         public void PlusKeyAddsARowForTheDayAndDeleteKeyKeepsTheLastRowOfADay()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Geschachtelt(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 DataGridView grid = Grid(form);
                 DataGridViewRow zweiter = Zeile(form, 2), dritter = Zeile(form, 3);
@@ -202,7 +177,7 @@ namespace Tests
         public void AddedBreakPairStandsBeforeTotalAndRemarkAndIsStored()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Geschachtelt(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 DataGridView grid = Grid(form);
                 Call(form, "bPauseHinzufuegen_Click", null, EventArgs.Empty);
@@ -224,7 +199,7 @@ namespace Tests
         public void ReleasedMonthLocksRowsAndEditButtonsUntilItIsReset()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Geschachtelt(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 string[] knoepfe = { "b_Speichern", "bPauseHinzufuegen", "bPauseLoeschen", "b_StandardWerteUebernehmen" };
                 ErfassungszeitraumDataSet ds = Feld<ErfassungszeitraumDataSet>(form, "erfassungszeitraumDataSet");

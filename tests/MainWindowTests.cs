@@ -10,29 +10,17 @@ using System.Reflection;
 using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung.Forms;
 using Xunit;
+using static Tests.Formzugriff;
 
 namespace Tests
 {
     public class MainWindowTests
     {
-        private static T Feld<T>(ZeiterfassungForm form, string name)
-        {
-            return (T)typeof(ZeiterfassungForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static ZeiterfassungForm Oeffnen(TestClient client)
-        {
-            string dataPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, dataPath, true, client.MandantenID, null);
-            form.Show();
-            return form;
-        }
-
         [Fact]
         public void NestedWindowLoadsCurrentMonthForFirstEmployee()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            ZeiterfassungForm form = Oeffnen(client);
+            ZeiterfassungForm form = Geschachtelt(client);
             try
             {
                 DataGridView grid = Feld<DataGridView>(form, "dataGV_Zeiterfassung");
@@ -57,13 +45,13 @@ namespace Tests
         public void CostCentreChoiceIsKeptWithClient()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            ZeiterfassungForm form = Oeffnen(client);
+            ZeiterfassungForm form = Geschachtelt(client);
             Assert.False(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);
             Feld<ToolStripMenuItem>(form, "kostenstelToolStripMenuItem").PerformClick();
             Assert.True(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);
             form.Close();
 
-            form = Oeffnen(client);
+            form = Geschachtelt(client);
             try
             {
                 Assert.True(Feld<DataGridViewColumn>(form, "KSTColumn").Visible);

@@ -4,7 +4,10 @@
  */
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung;
+using Torderel.Privomex.SfnVorerfassung.Forms;
 using Torderel.Privomex.SfnVorerfassung.StandardwerteDataSetTableAdapters;
 
 namespace Tests
@@ -142,5 +145,37 @@ namespace Tests
         public Guid ModellID;
         public Guid FeiertagartID;
         public DateTime Feiertag;
+    }
+
+    /// <summary>Private members of the program's forms, and the main window as the main tool opens it.</summary>
+    public static class Formzugriff
+    {
+        public const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Privat).Invoke(o, args);
+        }
+
+        public static T Feld<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Privat).GetValue(o);
+        }
+
+        public static string NeuerOrdner()
+        {
+            string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pfad);
+            return pfad + Path.DirectorySeparatorChar;
+        }
+
+        // nested for the client and shown, so that Load runs; switched to monat when one is given
+        public static ZeiterfassungForm Geschachtelt(TestClient client, DateTime monat = default(DateTime))
+        {
+            ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, NeuerOrdner(), true, client.MandantenID, null);
+            form.Show();
+            if (monat != default(DateTime)) Feld<DateTimePicker>(form, "dtpZeitraum").Value = monat;
+            return form;
+        }
     }
 }

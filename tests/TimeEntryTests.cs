@@ -12,32 +12,13 @@ using Torderel.Privomex.SfnVorerfassung;
 using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
 using Torderel.Privomex.SfnVorerfassung.Forms;
 using Xunit;
+using static Tests.Formzugriff;
 
 namespace Tests
 {
     public class TimeEntryTests
     {
         private static readonly DateTime Dezember = new DateTime(2026, 12, 1);
-
-        private static object Call(ZeiterfassungForm form, string name, params object[] args)
-        {
-            return typeof(ZeiterfassungForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
-
-        private static T Feld<T>(ZeiterfassungForm form, string name)
-        {
-            return (T)typeof(ZeiterfassungForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        // the form nested for the sample client, loaded and switched to December 2026
-        private static ZeiterfassungForm Formular(TestClient client)
-        {
-            string dataPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, dataPath, true, client.MandantenID, null);
-            form.Show();
-            Feld<DateTimePicker>(form, "dtpZeitraum").Value = Dezember;
-            return form;
-        }
 
         private static DataGridView Grid(ZeiterfassungForm form)
         {
@@ -67,7 +48,7 @@ namespace Tests
         public void MonatMitZweiZeilenAnEinemTagWirdGespeichertUndWiederGeladen()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Formular(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 Assert.Equal(32, Grid(form).Rows.Count);
                 DataGridViewRow erste = Zeilen(form, Dezember)[0];
@@ -91,7 +72,7 @@ namespace Tests
         public void ZeileMitPauseAusserhalbWirdAbgelehntUndMarkiert()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Formular(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 DataGridViewRow zeile = Zeilen(form, Dezember)[0];
                 Setzen(zeile, "08:00", "12:00", "", "", "12:30", "13:00");
@@ -108,7 +89,7 @@ namespace Tests
         public void ModellFuelltWerktageUndLaesstFeiertagLeer()
         {
             TestClient client = TestDatabase.CreateWithClient();
-            using (ZeiterfassungForm form = Formular(client))
+            using (ZeiterfassungForm form = Geschachtelt(client, Dezember))
             {
                 StandardwerteDataSet standardwerte = Feld<StandardwerteDataSet>(form, "standardwerteDataSet");
                 Assert.False((bool)Call(form, "fillSelectedZeiterfassungGVwithStandardwerte"));
