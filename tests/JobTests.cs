@@ -5,9 +5,7 @@
  */
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung;
 using Torderel.Privomex.SfnVorerfassung.Forms;

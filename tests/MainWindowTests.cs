@@ -4,9 +4,7 @@
  * cost-centre choice is stored with the client. No path here reaches a MessageBox.
  */
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung.Forms;
 using Xunit;

@@ -4,9 +4,7 @@
  * Private members are reached by reflection; no path here reaches a MessageBox.
  */
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung;
 using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
