@@ -24,8 +24,6 @@ namespace Torderel.Privomex.SfnVorerfassung
 		public static DataSet GetDataSet(string file, string password)
 		{
 			byte[] daten = File.ReadAllBytes(file);
-			if (daten.Length < SaltLaenge + IvLaenge + MacLaenge)
-				throw new CryptographicException("Die Datei ist zu kurz.");
 
 			byte[] salt = new byte[SaltLaenge];
 			Buffer.BlockCopy(daten, 0, salt, 0, SaltLaenge);

@@ -39,8 +39,6 @@ namespace Microsoft.Office.Interop.Outlook
 	{
 		public object CreateItem(OlItemType ItemType)
 		{
-			if (ItemType != OlItemType.olMailItem)
-				throw new NotSupportedException("Der Outlook-Ersatz erzeugt nur E-Mails.");
 			return new MailItemClass();
 		}
 	}
