@@ -141,6 +141,17 @@ namespace Tests
             Assert.Equal("Lug 1000/200", rechte.Aufruf);
             row.Anwendung = "Kanzlei";
             Assert.Throws<InvalidOperationException>(() => helper.CheckIamByMandantRow(row));
+            // a client that the table does not hold is refused
+            Assert.False(helper.CheckObById(Guid.NewGuid(), (StandardwerteDataSet.MandantDataTable)row.Table));
+
+            // opened nested, the client's own row from the database is checked
+            TestClient client = TestDatabase.CreateWithClient();
+            rechte.Aufruf = null;
+            using (ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, NeuerOrdner(), true, client.MandantenID, rechte))
+            {
+                Assert.Null(Meldung(form.Show));
+                Assert.Equal("Lod 1000/200", rechte.Aufruf);
+            }
         }
 
         [Fact]
@@ -151,6 +162,7 @@ namespace Tests
             {
                 DataGridView grid = Grid(form);
                 DataGridViewRow zweiter = Zeile(form, 2), dritter = Zeile(form, 3);
+                Call(form, "dataGV_Zeiterfassung_CellContentClick", grid, new DataGridViewCellEventArgs(0, -1)); // the plus column's header adds nothing
                 zweiter.Cells[5].Value = "08:00";
                 grid.CurrentCell = zweiter.Cells[5];
                 grid.GetType().GetMethod("ProcessCmdKey", Privat).Invoke(grid, new object[] { new Message(), Keys.Add });
@@ -288,6 +300,10 @@ namespace Tests
                 liste.Single(r => r.PersNr == 101).Selected = true;
                 Feld<TextBox>(dialog, "tbVerschluesselungswort").Text = "geheim";
                 Feld<TextBox>(dialog, "tbFilename").Text = datei;
+                // 102 has no period this month: ticked too, it stops the export with a message
+                liste.Single(r => r.PersNr == 102).Selected = true;
+                Assert.NotNull(Meldung(() => Assert.False((bool)Call(dialog, "SaveFile"))));
+                liste.Single(r => r.PersNr == 102).Selected = false;
                 Assert.True((bool)Call(dialog, "SaveFile"));
             }
 

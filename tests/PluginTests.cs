@@ -1,13 +1,17 @@
 /*
- * Tests of the plug-in import service Zeitwirtschaftschnittstelle on a test database; what it
- * stores is read back through the entry form's adapters. (The example plug-in always ends in a
- * MessageBox, so it is not driven here.)
+ * Tests of the Plugins folder as the main window loads it, and of the plug-in import service
+ * Zeitwirtschaftschnittstelle on a test database; what it stores is read back through the entry
+ * form's adapters. (The example plug-in always ends in a MessageBox, so it is not driven here.)
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung;
 using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
+using Torderel.Privomex.SfnVorerfassung.Forms;
 using Torderel.Privomex.SfnVorerfassung.Plugin;
 using Xunit;
 
@@ -55,6 +59,33 @@ namespace Tests
         private static ErfassungszeitraumDataSet.PauseRow[] Pausen(ErfassungszeitraumDataSet ds, ErfassungszeitraumDataSet.ArbeitstagRow tag)
         {
             return (ErfassungszeitraumDataSet.PauseRow[])ds.Pause.Select("FK_ArbeitstagID = '" + tag.ArbeitstagID + "'", "Reihenfolge");
+        }
+
+        [Fact]
+        public void EachPluginInThePluginsFolderIsAnExtrasItemAndOtherDllsAreSkipped()
+        {
+            // the Plugins folder beside the entry assembly (here the test runner), with the example
+            // plug-in as the build puts it beside the program, and a library that holds no plug-in
+            string bin = Path.GetDirectoryName(typeof(PluginTests).Assembly.Location);
+            DirectoryInfo plugins = new DirectoryInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Plugins"));
+            plugins.Create();
+            try
+            {
+                File.Copy(Path.Combine(bin, "..", "..", "..", "..", "002_TorderelPrivomexSfnVorerfassung", "bin", "Debug", "net48", "Plugins", "ExamplePlugin.dll"), Path.Combine(plugins.FullName, "ExamplePlugin.dll"));
+                File.Copy(Path.Combine(bin, "xunit.abstractions.dll"), Path.Combine(plugins.FullName, "Hilfsbibliothek.dll"));
+                TestClient client = TestDatabase.CreateWithClient();
+                using (ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, Formzugriff.NeuerOrdner(), true, client.MandantenID, null))
+                {
+                    Formzugriff.Call(form, "LoadPlugins");
+                    ToolStripItemCollection items = Formzugriff.Feld<ToolStripMenuItem>(form, "extrasToolStripMenuItem").DropDownItems;
+                    Assert.Equal(new[] { "Zeiten aus CSV-Datei importieren" }, items.Cast<ToolStripItem>().Select(i => i.Text));
+                    Assert.IsAssignableFrom<IPlugin>(items[0].Tag);
+                }
+            }
+            finally
+            {
+                plugins.Delete(true);
+            }
         }
 
         [Fact]

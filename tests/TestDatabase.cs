@@ -4,6 +4,7 @@
  */
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Torderel.Privomex.SfnVorerfassung;
@@ -167,6 +168,25 @@ namespace Tests
             string pfad = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pfad);
             return pfad + Path.DirectorySeparatorChar;
+        }
+
+        // runs aktion, which is to show one MessageBox (modal under Mono), closes that box and gives its caption
+        public static string Meldung(Action aktion)
+        {
+            string titel = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                titel = box.Text;
+                box.Close();
+            };
+            timer.Start();
+            try { aktion(); }
+            finally { timer.Dispose(); }
+            return titel;
         }
 
         // nested for the client and shown, so that Load runs; switched to monat when one is given

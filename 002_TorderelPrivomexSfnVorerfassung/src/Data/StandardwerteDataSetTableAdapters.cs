@@ -138,6 +138,7 @@ namespace Torderel.Privomex.SfnVorerfassung.StandardwerteDataSetTableAdapters
         public MandantTableAdapter() : base("Mandant", MandantColumns, "BeraterNr, MandantenNr") { }
         public virtual int Fill(StandardwerteDataSet.MandantDataTable dataTable) { return FillBy(dataTable, null); }
         public virtual int FillByMandantenID(StandardwerteDataSet.MandantDataTable dataTable, Guid MandantenID) { return FillBy(dataTable, "MandantenID = ?", MandantenID); }
+        public virtual StandardwerteDataSet.MandantDataTable GetDataByMandantenID(Guid MandantenID) { return GetDataBy<StandardwerteDataSet.MandantDataTable>("MandantenID = ?", MandantenID); }
         public virtual int Update(StandardwerteDataSet.MandantDataTable dataTable) { return UpdateTable(dataTable); }
     }
 

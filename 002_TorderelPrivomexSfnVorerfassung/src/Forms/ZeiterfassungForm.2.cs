@@ -526,8 +526,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             if (mandantFormResult == DialogResult.OK)
             {
                 // Every load, with or without the dialog, checks the user's right on the chosen
-                // client before any data is touched.
-                if (!iamSecurityDbHelper.CheckObById(this.mandantenID, this.standardwerteDataSet.Mandant))
+                // client, read from the database, before any data is touched.
+                if (!iamSecurityDbHelper.CheckObById(this.mandantenID, this.mandantTableAdapter.GetDataByMandantenID(this.mandantenID)))
                 {
                     MessageBox.Show(this, "Sie haben keine Berechtigung für den ausgewählten Mandanten. \r\n\r\n» Wenden Sie sich an den Administrator des Rechtesystems.", "Stundenerfassung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -703,6 +703,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             this.dtpZeitraum.Enabled = false;
             this.comboPersNr.Enabled = false;
             this.bFreigeben.Enabled = false;
+            this.zeiterfassungenExportierenToolStripMenuItem.Enabled = false;
             this.extrasToolStripMenuItem.Enabled = false;
         }
 

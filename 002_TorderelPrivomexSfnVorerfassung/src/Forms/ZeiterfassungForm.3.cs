@@ -272,6 +272,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 PrintPreviewDialog PrintPreviewDialog1 = new PrintPreviewDialog();
                 PrintPreviewDialog1.Document = printDocument;
                 PrintPreviewDialog1.ShowDialog();
+                PrintPreviewDialog1.Dispose();
             }
         }
 
@@ -392,9 +393,9 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
         private void dgvMitarbeiter_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            // The employee number in the question is read from the grid's current row, not from
-            // e.Row. Any answer other than Yes cancels the deletion.
-            if (MessageBox.Show("Mitarbeiter mit PersNr " + dgvMitarbeiter.CurrentRow.Cells[persNrDataGridViewTextBoxColumn.Index].Value + " wird mit seinen evtl. erfassten Zeiten gelöscht. Fortfahren?",
+            // The employee number in the question is read from the row being deleted. Any answer
+            // other than Yes cancels the deletion.
+            if (MessageBox.Show("Mitarbeiter mit PersNr " + e.Row.Cells[persNrDataGridViewTextBoxColumn.Index].Value + " wird mit seinen evtl. erfassten Zeiten gelöscht. Fortfahren?",
                 "Mitarbeiter löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 e.Cancel = true;

@@ -317,8 +317,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
         /// <summary>
         /// Scans the Plugins folder next to the entry assembly and adds one Extras menu item per
-        /// DLL, with the plugin instance kept in the item's Tag for the click handler. If the
-        /// folder is missing, it returns at once and this method never makes the Extras menu
+        /// plugin DLL, with the plugin instance kept in the item's Tag for the click handler. If
+        /// the folder is missing, it returns at once and this method never makes the Extras menu
         /// visible.
         /// </summary>
         private void LoadPlugins()
@@ -331,18 +331,21 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 foreach (FileInfo fileInfo in taskDirectory.GetFiles("*.dll"))
                 {
                     // Takes the first public type whose IPlugin interface, found by name ignoring
-                    // case, is the very IPlugin type known here. A DLL without such a type hands
-                    // null to Activator.CreateInstance, which throws and ends in the catch below.
-                    IPlugin plugin = Activator.CreateInstance(Assembly.LoadFrom(fileInfo.FullName).GetTypes().FirstOrDefault(t => t.IsPublic && t.GetInterface(typeof(IPlugin).Name, true) == typeof(IPlugin))) as IPlugin;
+                    // case, is the very IPlugin type known here. A DLL without such a type, such as
+                    // a library a plugin uses, is skipped.
+                    Type pluginType = Assembly.LoadFrom(fileInfo.FullName).GetTypes().FirstOrDefault(t => t.IsPublic && t.GetInterface(typeof(IPlugin).Name, true) == typeof(IPlugin));
+                    if (pluginType == null)
+                        continue;
+                    IPlugin plugin = Activator.CreateInstance(pluginType) as IPlugin;
                     this.extrasToolStripMenuItem.Visible = true;
                     this.extrasToolStripMenuItem.DropDownItems.Add(plugin == null ? null : plugin.GetPluginName()).Tag = (object)plugin;
                 }
             }
             catch (Exception ex)
             {
-                // Any failure, including a bad DLL, a load error or a constructor exception, comes
-                // out as one exception with the original as InnerException. Because of this, a
-                // single faulty DLL stops the loop, and later DLLs are not added.
+                // Any failure, such as a load error or a constructor exception, comes out as one
+                // exception with the original as InnerException. Because of this, a single faulty
+                // plugin stops the loop, and later DLLs are not added.
                 throw new Exception("Plugin could not be loaded successfully", ex);
             }
         }
@@ -653,8 +656,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
           
             // Only the first column, which holds the plus button, copies a row; clicks on any
-            // other cell content are ignored.
-            if (e.ColumnIndex == 0)
+            // other cell content and on the column header (row -1) are ignored.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 CopyRow(e.RowIndex);
             }

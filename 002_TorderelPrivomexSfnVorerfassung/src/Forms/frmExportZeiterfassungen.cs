@@ -540,8 +540,9 @@ WHERE     (PersID NOT IN
                 MessageBox.Show("Sie haben keine Stundenerfassung zum Exportieren ausgewählt.\nBitte selektieren Sie mindestens eine freigegebene Stundenerfassung.");
                 return false;
             }
-            // Any ticked row whose Freigegeben is false blocks the whole export.
-            DataRow[] mAusgewaehlt2 = erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Select("Selected = true and Freigegeben = false");
+            // Any ticked row whose Freigegeben is false or empty (no period this month) blocks the
+            // whole export.
+            DataRow[] mAusgewaehlt2 = erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Select("Selected = true and IsNull(Freigegeben, false) = false");
             if (mAusgewaehlt2.Length != 0)
             {
                 MessageBox.Show("Sie haben Zeiterfassungen ausgewählt, die nicht freigegeben wurden.\nBitte geben Sie die gewünschten Zeiterfassungen zunächst frei.");

@@ -56,8 +56,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
         /// </summary>
         private static int CurrentRow;
         /// <summary>
-        /// DrawHeader increments this only when paging is on; Calculate measures only while it is
-        /// 0, and the page markers below are compared against it.
+        /// DrawHeader increments this on every page; Calculate measures only while it is 0, and
+        /// the page markers below are compared against it.
         /// </summary>
         private static int PageNumber;
 
@@ -330,11 +330,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
 
             float TotalWidth;
 
+            // Pages are counted here, with or without paging.
+            PageNumber++;
+
             // Printing the Page Number if wanted
             if (IsWithPaging)
             {
-                // Pages are counted only here, so without paging PageNumber stays 0.
-                PageNumber++;
                 string PageNum = "";
 
                 StringFormat PageNumberFormat = new StringFormat();
@@ -439,7 +440,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                     g.DrawString(TheDataGridView.Columns[i].HeaderText,
                                 TheHeaderFont, HeaderForeBrush, TheHeaderRect, HeaderFormat);
 
-                    if (TheDataGridView.RowHeadersBorderStyle != DataGridViewHeaderBorderStyle.None)
+                    if (TheDataGridView.ColumnHeadersBorderStyle != DataGridViewHeaderBorderStyle.None)
                         g.DrawRectangle(TheLinePen, CurrentX, CurrentY, TotalWidth, RowHeaderHeight);
                     CurrentX += TotalWidth;
                 }
@@ -632,16 +633,17 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                     DrawRows(g);
                 }
 
-                // The total is tried only on the page where the second-to-last column was last
-                // drawn.
-                if (!summenzeilePrintingComplete && PageNumber == summenzeilePage)
+                // The total is tried on the page where the second-to-last column was last drawn,
+                // and on every page once all rows are printed.
+                if (!summenzeilePrintingComplete && (PageNumber == summenzeilePage || rowsPrintingComplete))
                 {
                     DrawSummenzeile(g);
                 }
 
-                // Signatures are tried on the page where column 5 was last drawn, or on any page
-                // other than the one where the last column was last drawn.
-                if (!unterschriftenPrintingComplete && (PageNumber == unterschriftenPage || PageNumber != bemerkungPage))
+                // Once all rows are printed, signatures are tried on the page where column 5 was
+                // last drawn, or on any page other than the one where the last column was last
+                // drawn.
+                if (!unterschriftenPrintingComplete && rowsPrintingComplete && (PageNumber == unterschriftenPage || PageNumber != bemerkungPage))
                 {
                     DrawUnterschriften(g);
                 }

@@ -39,7 +39,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Security
 
             if (mandantRow == null)
             {
-                return true;
+                return false;
             }
 
             bool check = false;
