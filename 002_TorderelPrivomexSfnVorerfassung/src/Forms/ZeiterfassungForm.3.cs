@@ -270,6 +270,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             if (SetupThePrinting(dataGV_Zeiterfassung, compositeHeading, summeArbeitszeit))
             {
                 PrintPreviewDialog PrintPreviewDialog1 = new PrintPreviewDialog();
+                // Mono behält den Vorschau-Controller des letzten Aufrufs, der dann keine Seite liefert
+                printDocument.PrintController = null;
                 PrintPreviewDialog1.Document = printDocument;
                 PrintPreviewDialog1.ShowDialog();
                 PrintPreviewDialog1.Dispose();
