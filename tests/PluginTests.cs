@@ -14,6 +14,7 @@ using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
 using Torderel.Privomex.SfnVorerfassung.Forms;
 using Torderel.Privomex.SfnVorerfassung.Plugin;
 using Xunit;
+using static Tests.Formzugriff;
 
 namespace Tests
 {
@@ -74,10 +75,10 @@ namespace Tests
                 File.Copy(Path.Combine(bin, "..", "..", "..", "..", "002_TorderelPrivomexSfnVorerfassung", "bin", "Debug", "net48", "Plugins", "ExamplePlugin.dll"), Path.Combine(plugins.FullName, "ExamplePlugin.dll"));
                 File.Copy(Path.Combine(bin, "xunit.abstractions.dll"), Path.Combine(plugins.FullName, "Hilfsbibliothek.dll"));
                 TestClient client = TestDatabase.CreateWithClient();
-                using (ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, Formzugriff.NeuerOrdner(), true, client.MandantenID, null))
+                using (ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, NeuerOrdner(), true, client.MandantenID, null))
                 {
-                    Formzugriff.Call(form, "LoadPlugins");
-                    ToolStripItemCollection items = Formzugriff.Feld<ToolStripMenuItem>(form, "extrasToolStripMenuItem").DropDownItems;
+                    Call(form, "LoadPlugins");
+                    ToolStripItemCollection items = Feld<ToolStripMenuItem>(form, "extrasToolStripMenuItem").DropDownItems;
                     Assert.Equal(new[] { "Zeiten aus CSV-Datei importieren" }, items.Cast<ToolStripItem>().Select(i => i.Text));
                     Assert.IsAssignableFrom<IPlugin>(items[0].Tag);
                 }

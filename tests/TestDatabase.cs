@@ -170,7 +170,7 @@ namespace Tests
             return pfad + Path.DirectorySeparatorChar;
         }
 
-        // runs aktion, which is to show one MessageBox (modal under Mono), closes that box and gives its caption
+        // runs aktion; closes the one MessageBox it shows (modal under Mono) and gives its caption, null when none came
         public static string Meldung(Action aktion)
         {
             string titel = null;
