@@ -72,7 +72,7 @@ namespace Tests
             plugins.Create();
             try
             {
-                File.Copy(Path.Combine(bin, "..", "..", "..", "..", "002_TorderelPrivomexSfnVorerfassung", "bin", "Debug", "net48", "Plugins", "ExamplePlugin.dll"), Path.Combine(plugins.FullName, "ExamplePlugin.dll"));
+                File.Copy(Path.Combine(bin, "..", "..", "..", "..", "Torderel.Privomex.SfnVorerfassung", "bin", "Debug", "net48", "Plugins", "ExamplePlugin.dll"), Path.Combine(plugins.FullName, "ExamplePlugin.dll"));
                 File.Copy(Path.Combine(bin, "xunit.abstractions.dll"), Path.Combine(plugins.FullName, "Hilfsbibliothek.dll"));
                 TestClient client = TestDatabase.CreateWithClient();
                 using (ZeiterfassungForm form = new ZeiterfassungForm(client.ConnectionString, null, NeuerOrdner(), true, client.MandantenID, null))
