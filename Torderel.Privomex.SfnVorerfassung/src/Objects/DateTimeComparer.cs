@@ -2,7 +2,7 @@
  * Checks and compares times of day given as "HH:mm" text: normalises typed entries, tests spans
  * and breaks for overlap and inclusion, places breaks on dates and computes a day's working time.
  * A span whose end is not after its start runs over midnight, so its end lies on the next day.
- * It sits in the program's root namespace: ZeiterfassungForm.2.cs calls it without a using of
+ * It sits in the program's root namespace: ZeiterfassungForm.Erfassung.cs calls it without a using of
  * ...Objects.
  */
 using System;
