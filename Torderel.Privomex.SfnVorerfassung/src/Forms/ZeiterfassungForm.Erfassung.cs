@@ -10,6 +10,7 @@
  * populateMonthTable relies on the mandatory absence key that LoadStammdaten checks for.
  */
 using Torderel.Privomex.SfnVorerfassung.Custom_Controls;
+using Torderel.Privomex.SfnVorerfassung.Objects;
 using Torderel.Privomex.SfnVorerfassung.Properties;
 using Torderel.Privomex.SfnVorerfassung.Security;
 using Microsoft.Samples.Windows.Forms.DataGridViewCustomColumn;
@@ -46,7 +47,6 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         /// </summary>
         private void dataGV_Zeiterfassung_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            // #4.1
             // Zeiterfassung nicht löschen wenn zugehöriger Zeitraum freigegeben ist
             if (((ErfassungszeitraumDataSet.ArbeitszeitraumRow)erfassungszeitraumDataSet.Arbeitszeitraum.Rows[0]).Freigegeben)
             {
@@ -85,7 +85,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 // The removal is cancelled and the cells from index 4 on are emptied instead, so
                 // the row stays with its first four columns unchanged.
                 e.Cancel = true;
-                for (int i = 4; i < e.Row.Cells.Count; i++)
+                for (int i = KSTColumn.Index; i < e.Row.Cells.Count; i++)
                 {
                     e.Row.Cells[i].Value = null;
                 }
@@ -149,7 +149,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             vonColumn.HeaderText = (anzahlPausen + 1) + ".\nPause von";
             // Input is limited to four digits around a colon; dataGridView_CellEndEdit then
             // normalises it.
-            vonColumn.Mask = "00:00";
+            vonColumn.Mask = KONSTANTEN.ZEITMASKE;
             vonColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             // Inserting at Count - 2 keeps the two trailing columns at the end. With 17 columns
             // the 'von' column lands at index 15. The 'bis' column is inserted after the count has
@@ -159,7 +159,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             MaskedTextBoxColumn bisColumn = new MaskedTextBoxColumn();
             bisColumn.Name = "pauseColumnBis" + (anzahlPausen + 1);
             bisColumn.HeaderText = (anzahlPausen + 1) + ".\nPause bis";
-            bisColumn.Mask = "00:00";
+            bisColumn.Mask = KONSTANTEN.ZEITMASKE;
             bisColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dataGV_Zeiterfassung.Columns.Insert(dataGV_Zeiterfassung.Columns.Count - 2, bisColumn);
 
@@ -597,11 +597,6 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                     return false;  // no mitarbeiter
                 }
 
-                try
-                {
-                    string mName = mRow.Mandantenname;
-                }
-                catch { }
 
             }
             else
@@ -639,7 +634,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
             //neue Spalten anlegen
             int anzahlPausen = maxAnzahlStandardPausen(false);
-            int initIndex = 0, colIndex = 0;
+            int colIndex = 0;
             bool initColIndex = true;
             for (int i = 0; i < anzahlPausen; i++)
             {
@@ -745,7 +740,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 zeitRow.ArbeitszeitraumID = Guid.NewGuid();
                 // A new period starts with three break pairs; populateMonthTable later builds its
                 // break columns from AnzahlPausen.
-                zeitRow.AnzahlPausen = 3;  // default
+                zeitRow.AnzahlPausen = KONSTANTEN.STANDARDPAUSENANZAHL;
                 this.erfassungszeitraumDataSet.Arbeitszeitraum.AddArbeitszeitraumRow(zeitRow);
                 arbeitsZeitraumId = zeitRow.ArbeitszeitraumID;
                 RefreshSollZeit(maId, abrechnungsMonat);
@@ -799,11 +794,10 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                     //validate pauses
                     foreach (StandardwerteDataSet.StandardPauseRow pRow in aRow.GetStandardPauseRows())
                     {
-                        //begin before end in pause1
-                        string sa1Pau1Von = pRow.Von;
-                        string sa1Pau1Bis = pRow.Bis;
+                        string pauseVon = pRow.Von;
+                        string pauseBis = pRow.Bis;
                         // begin and end inside SA ?
-                        if (!DateTimeComparer.TimeIncluded(sa1Von, sa1Bis, sa1Pau1Von, sa1Pau1Bis))
+                        if (!DateTimeComparer.TimeIncluded(sa1Von, sa1Bis, pauseVon, pauseBis))
                         {
                             returnValue = false;
                             string error = "Bitte überprüfen Sie den Pausebeginn und -ende";
@@ -817,7 +811,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                             // time, and the reference check skips a break against itself. An
                             // overlapping pair is found twice, once in each order, which only
                             // marks the same row again.
-                            if (pRow != qRow && DateTimeComparer.OverlapTimes(sa1Von, sa1Bis, sa1Pau1Von, sa1Pau1Bis, qRow.Von, qRow.Bis))
+                            if (pRow != qRow && DateTimeComparer.OverlapTimes(sa1Von, sa1Bis, pauseVon, pauseBis, qRow.Von, qRow.Bis))
                             {
                                 returnValue = false;
                                 string error = "Bitte überprüfen Sie Pausezeiten auf Überlappung";
@@ -906,7 +900,6 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 if (arbeitstagRows.Length > 0)
                 {
                     //foreach Arbeitstag in DB
-                    int reihenfolge = 1;
                     // Entries are selected by their date text and sorted by Von, so several
                     // entries of one day become adjacent rows in start-time order, which
                     // dataGV_Zeiterfassung_UserDeletingRow relies on.
@@ -936,14 +929,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                         if (!arbeitstagRow.IsBemerkungNull()) bemerkung = arbeitstagRow.Bemerkung;
 
                         // add Row to datagridview
-                        DataGridViewRow newRow = addZeiterfassungRow(correctedDate, arbeitstagRow.Von, arbeitstagRow.Bis, pausenVon, pausenBis, arbeitstagRow.FK_Ausfallschluessel, kostst, ueberstundenVon, ueberstundenBis, bemerkung);
+                        DataGridViewRow newRow = createZeiterfassungRow(correctedDate, arbeitstagRow.Von, arbeitstagRow.Bis, pausenVon, pausenBis, arbeitstagRow.FK_Ausfallschluessel, kostst, ueberstundenVon, ueberstundenBis, bemerkung);
                         // Each stored entry gets its own grid row, and its working time is
                         // computed once the row is in the grid.
                         this.dataGV_Zeiterfassung.Rows.Add(newRow);
                         // calculate working time
                         CalculateArbeitszeitForRow(newRow);
-
-                        reihenfolge++;
                     }
                 }
                 
@@ -952,7 +943,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 {
                     // A day without entries gets one empty row with the mandatory absence key and
                     // empty break slots; no working time is computed for it.
-                    this.dataGV_Zeiterfassung.Rows.Add(addZeiterfassungRow(correctedDate, null, null, new String[anzahlPausen], new String[anzahlPausen], standardFehlID, String.Empty, String.Empty, String.Empty, String.Empty));
+                    this.dataGV_Zeiterfassung.Rows.Add(createZeiterfassungRow(correctedDate, null, null, new String[anzahlPausen], new String[anzahlPausen], standardFehlID, String.Empty, String.Empty, String.Empty, String.Empty));
                 }                
             }
 

@@ -196,7 +196,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             {
                 foreach (DataGridViewCell cell in dataGV_Zeiterfassung.SelectedCells)
                 {
-                    if (cell.ColumnIndex > 3 && cell.OwningColumn != GesamtStundenColumn)
+                    if (cell.ColumnIndex > Ausfallschluessel.Index && cell.OwningColumn != GesamtStundenColumn)
                     {
                         cell.Value = null;
                         CalculateArbeitszeitForRow(cell.OwningRow);
@@ -314,7 +314,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             // The Yes/No answer only changes the third constructor argument: true for Yes, false
             // for No. A new DataGridViewPrinter is created on every call, so paging starts fresh
             // for each job.
-            if (MessageBox.Show("Möchten Sie die Stundenerfassung zentriert ausdrucken?", "Stundenerfassung drucken", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Möchten Sie die Stundenerfassung zentriert ausdrucken?", "Stundenerfassung drucken", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 dgvPrinter = new DataGridViewPrinter(dgv, printDocument,
                                                 true, true, heading, summeArbeitszeit,
@@ -379,7 +379,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 return;
             }
 
-            if (!(dtpZeitraum.Value == currentZeitraum))
+            if (dtpZeitraum.Value != currentZeitraum)
             {
                 if (!SwitchZeiterfassung())
                 {
@@ -446,8 +446,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
             if (isDirty && !save())
             {
-                if (!(MessageBox.Show("Beim Speichern sind Fehler aufgetreten. Wenn Sie die Zeiterfassung wechseln, gehen Ihre Eingaben verloren. Fortfahren?", "",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes))
+                if (MessageBox.Show("Beim Speichern sind Fehler aufgetreten. Wenn Sie die Zeiterfassung wechseln, gehen Ihre Eingaben verloren. Fortfahren?", "",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     return false;
                 }
@@ -586,7 +586,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         private void comboPersNr_KeyUp(object sender, KeyEventArgs e)
         {
             // Return applies the same lookup as leaving the combo box, without moving the focus.
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 FilterPersNrComboBox();
             }
@@ -594,9 +594,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
         private void dataGV_Zeiterfassung_RowValidated(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewRow row = dataGV_Zeiterfassung.Rows[e.RowIndex];
             // Recalculates the total whenever a row of the time grid has been validated.
-            CalculateArbeitszeitForRow(row);
+            CalculateArbeitszeitForRow(dataGV_Zeiterfassung.Rows[e.RowIndex]);
         }
 
         private void CalculateArbeitszeitForRow(DataGridViewRow row)

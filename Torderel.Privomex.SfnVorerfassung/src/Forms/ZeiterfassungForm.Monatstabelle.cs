@@ -20,7 +20,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         /// button, date, weekday, absence key, KST, from/to, overtime from/to, one break pair per
         /// array slot, empty total, remark.
         /// </summary>
-        private DataGridViewRow addZeiterfassungRow(DateTime day, string von, string bis, string[] pausenVon, string[] pausenBis, Guid ausfallschluessel, string kst, string ueVon, string ueBis, string bemerkung)
+        private DataGridViewRow createZeiterfassungRow(DateTime day, string von, string bis, string[] pausenVon, string[] pausenBis, Guid ausfallschluessel, string kst, string ueVon, string ueBis, string bemerkung)
         {
             string[] wochentage = { KONSTANTEN.SONNTAG, KONSTANTEN.MONTAG, KONSTANTEN.DIENSTAG, KONSTANTEN.MITTWOCH, KONSTANTEN.DONNERSTAG, KONSTANTEN.FREITAG, KONSTANTEN.SAMSTAG };
             // das Datum als Text, wie DateTime.Parse es mit der aktuellen Kultur zurückliest
@@ -150,13 +150,13 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                         pausenVon[i] = pausen[i].Von;
                         pausenBis[i] = pausen[i].Bis;
                     }
-                    rows.Add(addZeiterfassungRow(day, modell.Von, modell.Bis, pausenVon, pausenBis, modell.FK_Ausfallschluessel, modell.IsKostenstelleNull() ? String.Empty : modell.Kostenstelle, String.Empty, String.Empty, String.Empty));
+                    rows.Add(createZeiterfassungRow(day, modell.Von, modell.Bis, pausenVon, pausenBis, modell.FK_Ausfallschluessel, modell.IsKostenstelleNull() ? String.Empty : modell.Kostenstelle, String.Empty, String.Empty, String.Empty));
                 }
             }
             if (rows.Count == 0)
             {
                 Guid standardFehlID = ((StandardwerteDataSet.AusfallschluesselRow)this.standardwerteDataSet.Ausfallschluessel.Select(string.Format("{0} = true", this.standardwerteDataSet.Ausfallschluessel.PflichtschluesselColumn.ColumnName))[0]).AusfallschluesselID;
-                rows.Add(addZeiterfassungRow(day, null, null, new String[anzahlPausen], new String[anzahlPausen], standardFehlID, String.Empty, String.Empty, String.Empty, String.Empty));
+                rows.Add(createZeiterfassungRow(day, null, null, new String[anzahlPausen], new String[anzahlPausen], standardFehlID, String.Empty, String.Empty, String.Empty, String.Empty));
             }
             return rows;
         }

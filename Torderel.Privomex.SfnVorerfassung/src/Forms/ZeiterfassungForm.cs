@@ -325,10 +325,10 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
             try
             {
-                DirectoryInfo taskDirectory = new DirectoryInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"Plugins"));
-                if (!taskDirectory.Exists)
+                DirectoryInfo pluginDirectory = new DirectoryInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"Plugins"));
+                if (!pluginDirectory.Exists)
                     return;
-                foreach (FileInfo fileInfo in taskDirectory.GetFiles("*.dll"))
+                foreach (FileInfo fileInfo in pluginDirectory.GetFiles("*.dll"))
                 {
                     // Takes the first public type whose IPlugin interface, found by name ignoring
                     // case, is the very IPlugin type known here. A DLL without such a type, such as
@@ -338,7 +338,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                         continue;
                     IPlugin plugin = Activator.CreateInstance(pluginType) as IPlugin;
                     this.extrasToolStripMenuItem.Visible = true;
-                    this.extrasToolStripMenuItem.DropDownItems.Add(plugin == null ? null : plugin.GetPluginName()).Tag = (object)plugin;
+                    this.extrasToolStripMenuItem.DropDownItems.Add(plugin == null ? null : plugin.GetPluginName()).Tag = plugin;
                 }
             }
             catch (Exception ex)
@@ -358,19 +358,19 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
             // Row 0 of the Mandant table is taken to be the open client. Its rights are checked
             // first, and MandantenNr and BeraterNr are passed to the plugin.
-            StandardwerteDataSet.MandantRow mandanten = (StandardwerteDataSet.MandantRow)this.standardwerteDataSet.Mandant.Rows[0];
-            if (!iamSecurityDbHelper.CheckIamByMandantRow(mandanten))
+            StandardwerteDataSet.MandantRow mandantRow = (StandardwerteDataSet.MandantRow)this.standardwerteDataSet.Mandant.Rows[0];
+            if (!iamSecurityDbHelper.CheckIamByMandantRow(mandantRow))
             {
                 MessageBox.Show(
                     this, "Sie haben keine Berechtigung für den geöffneten Mandanten Daten zu importieren. \r\n\r\n» Wenden Sie sich an den Administrator des Rechtesystems.",
                     "Stundenerfassung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            IPlugin tag = e.ClickedItem.Tag as IPlugin;
+            IPlugin plugin = e.ClickedItem.Tag as IPlugin;
             // The plugin gets an IZeitwirtschaft bound to the current mandantenID before
             // ProcessPlugin runs, so its data goes to this client.
-            tag.SetZeitwirtschaft((IZeitwirtschaft)new Zeitwirtschaftschnittstelle(this.mandantenID));
-            tag.ProcessPlugin(Torderel.Privomex.SfnVorerfassung.Properties.Settings.Default.DataPath, mandanten.MandantenNr, mandanten.BeraterNr, this.dtpZeitraum.Value);
+            plugin.SetZeitwirtschaft(new Zeitwirtschaftschnittstelle(this.mandantenID));
+            plugin.ProcessPlugin(Torderel.Privomex.SfnVorerfassung.Properties.Settings.Default.DataPath, mandantRow.MandantenNr, mandantRow.BeraterNr, this.dtpZeitraum.Value);
             // Reloads after the import so that times brought in by the plugin show up in the grid.
             this.LoadZeiterfassung();
         }
@@ -389,14 +389,14 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             dtpZeitraum.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 
             //initialisiere gui mit maskierungen
-            saVonColumn.Mask = "00:00";
+            saVonColumn.Mask = KONSTANTEN.ZEITMASKE;
             // The mask "00:00" requires exactly two digits, a colon and two digits, for example
             // 07:30; the same mask applies to model, pause and entry times.
-            saBisColumn.Mask = "00:00";
-            spZeitVonColumn.Mask = "00:00";
-            spZeitBisColumn.Mask = "00:00";
-            VonColumn.Mask = "00:00";
-            BisColumn.Mask = "00:00";
+            saBisColumn.Mask = KONSTANTEN.ZEITMASKE;
+            spZeitVonColumn.Mask = KONSTANTEN.ZEITMASKE;
+            spZeitBisColumn.Mask = KONSTANTEN.ZEITMASKE;
+            VonColumn.Mask = KONSTANTEN.ZEITMASKE;
+            BisColumn.Mask = KONSTANTEN.ZEITMASKE;
 
             // LoadStammdaten gets true only when running standalone. If it returns false, the
             // buttons are disabled so that no entry can start without master data.
@@ -514,7 +514,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                     // The models are valid here: the grid rows are restored and the standard-times
                     // grid is rebuilt. Staff are saved, and the autocomplete list is refreshed so
                     // that new or renamed staff appear.
-                    restoreRowsInDGV(standardArbeitszeitDataGridView); //standardzeiten speichSandz nicht falsch sind
+                    restoreRowsInDGV(standardArbeitszeitDataGridView);
                     initializeStandardZeitenGV();
                     mitarbeiterTableAdapter.Update(standardwerteDataSet.Mitarbeiter);
                     PopulateAutoCompleteComboBox();
@@ -678,15 +678,15 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 return;
             }
 
-            // The grid has 10 fixed columns, and each pause adds a Von/Bis column pair; for
-            // example, 14 columns give (14 − 10) / 2 = 2 pauses.
-            int pauseCount = (dataGV_Zeiterfassung.Columns.Count - 10) / 2;
+            // The grid has 11 fixed columns, and each pause adds a Von/Bis column pair; for
+            // example, 15 columns give (15 − 11) / 2 = 2 pauses.
+            int pauseCount = (dataGV_Zeiterfassung.Columns.Count - 11) / 2;
             //kopieren der Daten 
-            DateTime Day = DateTime.Parse(dataGV_Zeiterfassung.Rows[RowIndex].Cells[1].Value.ToString());
-            Guid mitarbeiterID = (Guid)dataGV_Zeiterfassung.Rows[RowIndex].Cells[3].Value;
+            DateTime Day = DateTime.Parse(dataGV_Zeiterfassung.Rows[RowIndex].Cells[DatumColumn.Index].Value.ToString());
+            Guid ausfallschluesselID = (Guid)dataGV_Zeiterfassung.Rows[RowIndex].Cells[Ausfallschluessel.Index].Value;
             // The new row carries no from/to times, an empty entry for each pause, and empty
-            // strings for the four text fields, so only the day and the employee are copied.
-            DataGridViewRow newGVR = addZeiterfassungRow(Day,null,null, new string[pauseCount], new string[pauseCount], mitarbeiterID, String.Empty, String.Empty, String.Empty, String.Empty);
+            // strings for the four text fields, so only the day and the absence key are copied.
+            DataGridViewRow newGVR = createZeiterfassungRow(Day,null,null, new string[pauseCount], new string[pauseCount], ausfallschluesselID, String.Empty, String.Empty, String.Empty, String.Empty);
             dataGV_Zeiterfassung.Rows.Insert(RowIndex + 1, newGVR);
             isDirty = true;
         }
