@@ -73,7 +73,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
         /// <summary>
         /// The tallest measured column header text, used as the height of the header band.
         /// </summary>
-        private float RowHeaderHeight = 0; // headerHeight
+        private float HeaderHeight = 0;
         /// <summary>
         /// Tallest text of each row across all columns, indexed like TheDataGridView.Rows.
         /// </summary>
@@ -176,12 +176,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
         {
             if (PageNumber == 0) // Just once, the first time
             {
-                SizeF TotalWidth = new SizeF();
+                SizeF TextSize = new SizeF();
                 TheDataGridViewWidth = 0;
                 Font HeadFont, RowFont;
 
                 // Each column's width is the widest of its header text and all its cell texts; the
-                // heights feed RowHeaderHeight and RowsHeight.
+                // heights feed HeaderHeight and RowsHeight.
                 for (int i = 0; i < TheDataGridView.Columns.Count; i++)
                 {
                     // Measuring Header Height
@@ -189,11 +189,11 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                     if (HeadFont == null)
                         HeadFont = TheDataGridView.DefaultCellStyle.Font;
 
-                    TotalWidth = g.MeasureString(TheDataGridView.Columns[i].HeaderText, HeadFont);
-                    float mColumnWidth = TotalWidth.Width;
+                    TextSize = g.MeasureString(TheDataGridView.Columns[i].HeaderText, HeadFont);
+                    float mColumnWidth = TextSize.Width;
 
-                    if (TotalWidth.Height > RowHeaderHeight)
-                        RowHeaderHeight = TotalWidth.Height;
+                    if (TextSize.Height > HeaderHeight)
+                        HeaderHeight = TextSize.Height;
 
                     // Measuring Rows Height
                     for (int j = 0; j < TheDataGridView.Rows.Count; j++)
@@ -204,14 +204,13 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
 
                         // EditedFormattedValue is measured so the size matches the text that
                         // DrawRows later prints, which includes edits not yet committed.
-                        TotalWidth = g.MeasureString(TheDataGridView.Rows[j].Cells[i].EditedFormattedValue.ToString(), RowFont);
-                        if (RowsHeight[j] < TotalWidth.Height)
-                            RowsHeight[j] = TotalWidth.Height;
+                        TextSize = g.MeasureString(TheDataGridView.Rows[j].Cells[i].EditedFormattedValue.ToString(), RowFont);
+                        if (RowsHeight[j] < TextSize.Height)
+                            RowsHeight[j] = TextSize.Height;
 
-                        TotalWidth = g.MeasureString(TheDataGridView.Rows[j].Cells[i].EditedFormattedValue.ToString(), RowFont);
-                        if(TotalWidth.Width > mColumnWidth)
+                        if(TextSize.Width > mColumnWidth)
                         {
-                            mColumnWidth = TotalWidth.Width;
+                            mColumnWidth = TextSize.Width;
                         }
                     }
 
@@ -246,13 +245,13 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                 }
                 float mColWidth = TheDataGridViewWidth;
                 // Holds the usable width: page width minus both side margins, which are 0 here.
-                float mDrawHeight = PageWidth - LeftMargin - RightMargin;
+                float mDrawWidth = PageWidth - LeftMargin - RightMargin;
                 
                 // Greedy split: visible widths are added until the next column would exceed the
                 // usable width, which closes the current set. Example with usable width 500 and
                 // widths 100, 100, 100, 150, 150, 120 gives the sets [0,1,2,3] of width 450,
                 // [0,1,2,4] of width 450 and [0,1,2,5] of width 420.
-                if (TheDataGridViewWidth > mDrawHeight)
+                if (TheDataGridViewWidth > mDrawWidth)
                 {
                     mColWidth = 0;
                     for (int j = 0; j < TheDataGridView.Columns.Count; j++)
@@ -260,7 +259,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                         if (TheDataGridView.Columns[j].Visible)
                         {
                             mColWidth += ColumnsWidth[j];
-                            if (mColWidth > mDrawHeight)
+                            if (mColWidth > mDrawWidth)
                             { // Page Break Here
                                 mColWidth -= ColumnsWidth[j];
                                 GeneratePointsListPerPage(startPoint, endPoint);
@@ -399,7 +398,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                 TheHeaderFont = TheDataGridView.DefaultCellStyle.Font;
 
             // Printing Columns Headers
-            RectangleF TheHeaderRect = new RectangleF(CurrentX, CurrentY, mColumnPointsWidth[mColumnPoint], RowHeaderHeight);
+            RectangleF TheHeaderRect = new RectangleF(CurrentX, CurrentY, mColumnPointsWidth[mColumnPoint], HeaderHeight);
             // One background fill covers the whole set, using the set width summed in Calculate.
             g.FillRectangle(HeaderBackBrush, TheHeaderRect);
             StringFormat HeaderFormat = new StringFormat();
@@ -420,7 +419,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                     else
                         HeaderFormat.Alignment = StringAlignment.Near;
 
-                    TheHeaderRect = new RectangleF(CurrentX, CurrentY, TotalWidth, RowHeaderHeight);
+                    TheHeaderRect = new RectangleF(CurrentX, CurrentY, TotalWidth, HeaderHeight);
                     // Records on which page, and where, the columns needed for the total, the
                     // signatures and the last column appear.
                     if (i == TheDataGridView.Columns.Count - 2)
@@ -441,13 +440,13 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                                 TheHeaderFont, HeaderForeBrush, TheHeaderRect, HeaderFormat);
 
                     if (TheDataGridView.ColumnHeadersBorderStyle != DataGridViewHeaderBorderStyle.None)
-                        g.DrawRectangle(TheLinePen, CurrentX, CurrentY, TotalWidth, RowHeaderHeight);
+                        g.DrawRectangle(TheLinePen, CurrentX, CurrentY, TotalWidth, HeaderHeight);
                     CurrentX += TotalWidth;
                 }
             }
 
             // Rows start directly below the header band.
-            CurrentY += RowHeaderHeight;
+            CurrentY += HeaderHeight;
         }
 
         /// <summary>
@@ -663,7 +662,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Operation failed: " + ex.Message.ToString(), Application.ProductName + " - Error",
+                MessageBox.Show("Operation failed: " + ex.Message, Application.ProductName + " - Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -692,8 +691,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
             SummenzeileFormat.Trimming = StringTrimming.Word;
             SummenzeileFormat.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
             SummenzeileFormat.Alignment = StringAlignment.Far;
-            RectangleF SummenzeileRect = new RectangleF();
-            SummenzeileRect = summenzeileCellBounds;
+            RectangleF SummenzeileRect = summenzeileCellBounds;
             // The text box ends at the new CurrentY, so the total sits in the line just below the
             // last drawn row.
             SummenzeileRect.Y = CurrentY - g.MeasureString(IstArbeitszeit.ToString("n2"), font).Height;
@@ -701,7 +699,6 @@ namespace Torderel.Privomex.SfnVorerfassung.Objects
                 new SolidBrush(TheTitleColor), SummenzeileRect, SummenzeileFormat);
 
             summenzeilePrintingComplete = true;
-            return;
         }
 
         /// <summary>
