@@ -67,7 +67,7 @@ namespace Tests
             string file = Path.GetTempFileName();
             List<Guid> ids = new List<Guid> { Guid.NewGuid(), Guid.NewGuid() };
             XmlHandler.WriteXmlToFile<Guid>(file, ids);
-            Assert.Equal(ids, XmlHandler.ReadXmlFromFile<Guid>(file) as List<Guid>);
+            Assert.Equal(ids, XmlHandler.ReadXmlFromFile<Guid>(file));
         }
 
         [Fact]

@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
+using Torderel.Privomex.SfnVorerfassung.Objects;
 using Torderel.Privomex.SfnVorerfassung.Properties;
 using Torderel.Privomex.SfnVorerfassung.ErfassungszeitraumDataSetTableAdapters;
 
@@ -46,12 +47,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
             // Same path that SaveFile writes after a successful export, so the list read here is
             // the one from this client's last export.
-            string exportedEmployeesXmlFile = Path.Combine(Settings.Default.DataPath, string.Format("exportedEmployees_{0}.xml", _mandantenID));
+            string exportedEmployeesXmlFile = Path.Combine(Settings.Default.DataPath, string.Format(KONSTANTEN.EXPORTED_EMPLOYEES_FILE, _mandantenID));
             if (File.Exists(exportedEmployeesXmlFile))
             {
                 try
                 {
-                    exportedEmployees = XmlHandler.ReadXmlFromFile<Guid>(exportedEmployeesXmlFile) as List<Guid>;
+                    exportedEmployees = XmlHandler.ReadXmlFromFile<Guid>(exportedEmployeesXmlFile);
                 }
                 catch { }
             }
@@ -69,7 +70,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
             // Exactly one of the two hour columns is shown: overtime when the client records
             // overtime per day, target hours otherwise.
-            if (erfassungszeitraumDataSet.Mandant.FindByMandantenID(_mandantenID).TagesgenaueUeStd == true) 
+            if (erfassungszeitraumDataSet.Mandant.FindByMandantenID(_mandantenID).TagesgenaueUeStd)
             {
                 Sollarbeitszeit.Visible = false;
                 Ueberstundenzeit.Visible = true;
@@ -138,7 +139,7 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         {
             // On failure SaveFile has already shown its reason, so the dialog stays open for
             // corrections.
-            if (this.SaveFile() == true)
+            if (this.SaveFile())
             {
                 MessageBox.Show("Dateiexport erfolgreich.");
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -202,11 +203,11 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                       Arbeitszeitraum.Exportiert, Arbeitszeitraum.Freigegeben, Arbeitszeitraum.Istarbeitszeit, Arbeitszeitraum.Ueberstundenzeit, Mitarbeiter.Soll_" + solZeitraumSpalte + @" AS Sollarbeitszeit FROM (Mitarbeiter INNER JOIN Arbeitszeitraum ON Mitarbeiter.PersID = Arbeitszeitraum.FK_PersID) WHERE (Arbeitszeitraum.Monat = {0}) AND (Arbeitszeitraum.Jahr = {1}) AND (Mitarbeiter.FK_MandantenID = '{3}{2}{4}')";
 
             // Falls nur nicht/freigegeben oder nur nicht/exportiert
-            string freigeben = " AND (Arbeitszeitraum.Freigegeben = " + freigegeben + ")";
+            string freigegebenFilter = " AND (Arbeitszeitraum.Freigegeben = " + freigegeben + ")";
             // A bool? concatenated into a string gives "True" or "False", e.g. freigegeben = true
             // yields " AND (Arbeitszeitraum.Freigegeben = True)"; these fragments are appended
             // only when the value is not null.
-            string exportieren = " AND (Arbeitszeitraum.Exportiert = " + exportiert + ")";
+            string exportiertFilter = " AND (Arbeitszeitraum.Exportiert = " + exportiert + ")";
 
             // Falls sowohl als auch, oder nur/nicht
             string vereinigenSELECTQuerry = "UNION ";
@@ -223,15 +224,15 @@ WHERE     (PersID NOT IN
 
             // Starts from the recorded-periods query; filters are appended to it and the UNION
             // goes after them.
-            string temp = querry;
+            string commandText = querry;
 
             if (freigegeben != null)
             {
-                temp += freigeben;
+                commandText += freigegebenFilter;
             }
             if (exportiert != null)
             {
-                temp += exportieren;
+                commandText += exportiertFilter;
             }
             // With no recorded filter, unrecorded employees are added only when the other two
             // filters are both "Alle" or both "nicht". For example, "nicht freigegeben" with
@@ -242,13 +243,13 @@ WHERE     (PersID NOT IN
                 if ((freigegeben == null && exportiert == null)
                  || (freigegeben == false && exportiert == false))
                 {
-                    temp += vereinigenSELECTQuerry + querryFuerAlle;
+                    commandText += vereinigenSELECTQuerry + querryFuerAlle;
                 }
             }
             else if (erfasst == false)
             {
                 // Dann wird nach NichtErfasst gesucht
-                temp = @"SELECT     PersNr, Name, Vorname, FK_MandantenID, PersID
+                commandText = @"SELECT     PersNr, Name, Vorname, FK_MandantenID, PersID
 FROM         Mitarbeiter Mitarbeiter_1
 WHERE     (PersID NOT IN
                           (SELECT     FK_PersID
@@ -258,7 +259,7 @@ WHERE     (PersID NOT IN
             // Fills month, year and client key. The braces are passed as arguments 3 and 4 because
             // a bare brace in the template would be read as a format item, so the key reaches SQL
             // as '{guid}'.
-            temp = string.Format(temp, month, year, _mandantenID, "{", "}");
+            commandText = string.Format(commandText, month, year, _mandantenID, "{", "}");
             // The command borrows the adapter's connection and opens it by hand because
             // ExecuteReader needs an open connection. The finally block closes it even when the
             // query throws.
@@ -266,7 +267,7 @@ WHERE     (PersID NOT IN
             cmd.Connection.Open();
             try
             {
-                cmd.CommandText = temp;
+                cmd.CommandText = commandText;
                 erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Load(cmd.ExecuteReader());
             }
             catch (Exception ex)
@@ -391,7 +392,7 @@ WHERE     (PersID NOT IN
                 // Bevor etwas freigegeben wird, wird erstmal geprüft ob alle ausgewählten auch erfasst wurden
                 foreach (ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumRow row in erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Rows)
                 {
-                    if (row.Selected == true)
+                    if (row.Selected)
                     {
                         try
                         {
@@ -410,7 +411,7 @@ WHERE     (PersID NOT IN
                 // Second pass: by now every ticked row is known to have a period.
                 foreach (ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumRow row in erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Rows)
                 {
-                    if (row.Selected == true)
+                    if (row.Selected)
                     {
                         erfassungszeitraumDataSet.Arbeitszeitraum.FindByArbeitszeitraumID(row.ArbeitszeitraumID).Freigegeben = true;
                         // Updates the grid row as well, so the checkbox shows the new state
@@ -440,7 +441,7 @@ WHERE     (PersID NOT IN
                 // Bevor etwas zurückgesetzt wird, wird erstmal geprüft ob alle ausgewählten auch erfasst wurden
                 foreach (ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumRow row in erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Rows)
                 {
-                    if (row.Selected == true)
+                    if (row.Selected)
                     {
                         try
                         {
@@ -457,7 +458,7 @@ WHERE     (PersID NOT IN
                 }
                 foreach (ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumRow row in erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Rows)
                 {
-                    if (row.Selected == true)
+                    if (row.Selected)
                     {
                         // Clears the flag in the loaded period and in the grid row; the update
                         // below persists only the former.
@@ -472,8 +473,7 @@ WHERE     (PersID NOT IN
         private void bSendMail_Click(object sender, EventArgs e)
         {
             // The mail is built only after the same export as the save button has succeeded.
-            bool exportSuccess = this.SaveFile();
-            if (!exportSuccess)
+            if (!this.SaveFile())
             {
                 return;
             }
@@ -489,9 +489,9 @@ WHERE     (PersID NOT IN
                     // using '.' renders month 3 as "03.YYYY"; the Replace turns that into
                     // "03/YYYY" for subject and body.
                     string zeitraum = dtpFilterZeitraum.Value.ToString("MM/yyyy").Replace('.', '/');
-                    string subject = string.Format("Stundenerfassung - erfasste Zeiten für den Mandanten {0} / Abrechnungsmonat {1}", mandant.MandantenNr, zeitraum);
-                    string body1 = string.Format("Sehr geehrte Damen und Herren,\r\n\r\nanbei erhalten Sie aus dem Programm Stundenerfassung die Datei mit den erfassten Zeiten \r\nfür den Mandanten: {0} / Abrechnungsmonat {1}\r\n\r\nMit freundlichen Grüßen\r\n\r\n", mandant.MandantenNr, zeitraum);
-                    Email.SendMail("", "", "", subject, body1 + "\n\n", new string[] { filename });
+                    string subject = string.Format(KONSTANTEN.BETREFF, mandant.MandantenNr, zeitraum);
+                    string body = string.Format(KONSTANTEN.TEXT, mandant.MandantenNr, zeitraum);
+                    Email.SendMail("", "", "", subject, body + "\n\n", new string[] { filename });
                 }
                 catch (System.Exception error)
                 {
@@ -542,8 +542,8 @@ WHERE     (PersID NOT IN
             }
             // Any ticked row whose Freigegeben is false or empty (no period this month) blocks the
             // whole export.
-            DataRow[] mAusgewaehlt2 = erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Select("Selected = true and IsNull(Freigegeben, false) = false");
-            if (mAusgewaehlt2.Length != 0)
+            DataRow[] mAusgewaehltNichtFreigegeben = erfassungszeitraumDataSet.MitarbeiterFuerZeitraum.Select("Selected = true and IsNull(Freigegeben, false) = false");
+            if (mAusgewaehltNichtFreigegeben.Length != 0)
             {
                 MessageBox.Show("Sie haben Zeiterfassungen ausgewählt, die nicht freigegeben wurden.\nBitte geben Sie die gewünschten Zeiterfassungen zunächst frei.");
                 return false;
@@ -574,7 +574,7 @@ WHERE     (PersID NOT IN
             this.standardPauseTableAdapter.FillByMandantenID(dsExport.StandardPause, _mandantenID);
             foreach (ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumRow row in erfassungszeitraumDataSet.MitarbeiterFuerZeitraum)
             {
-                if (row.Selected == true)
+                if (row.Selected)
                 {
                     // Each GetData call returns a new table, and Merge adds its rows to what
                     // earlier iterations collected.
@@ -617,7 +617,7 @@ WHERE     (PersID NOT IN
             {
                 // Replaces the stored list with this export's employees for preselection next
                 // time. A write failure is ignored, and the export still counts as successful.
-                XmlHandler.WriteXmlToFile<Guid>(Path.Combine(Settings.Default.DataPath, string.Format("exportedEmployees_{0}.xml", _mandantenID)), selectedEmployees);
+                XmlHandler.WriteXmlToFile<Guid>(Path.Combine(Settings.Default.DataPath, string.Format(KONSTANTEN.EXPORTED_EMPLOYEES_FILE, _mandantenID)), selectedEmployees);
             }
             catch { }
             
