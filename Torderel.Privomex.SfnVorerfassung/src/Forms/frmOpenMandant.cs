@@ -10,6 +10,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Torderel.Privomex.SfnVorerfassung.Objects;
 using Torderel.Privomex.SfnVorerfassung.Security;
 
 namespace Torderel.Privomex.SfnVorerfassung.Forms
@@ -47,12 +48,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             // The type and its methods are only looked up when the entry assembly has this exact
             // name, so other hosts skip this step entirely.
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();
-            if (assembly.GetName().Name.Equals("Stundenerfassung und Zuschlagsermittlung"))
+            if (assembly.GetName().Name.Equals(KONSTANTEN.STUNDENERFASSUNG_ZUSCHLAGSERMITTLUNG))
             {
-                Type NukoSecurity = assembly.GetType("SFN_Tool.NukoSecurity");
-                object NukoinstanceObj = NukoSecurity.GetMethod("GetInstance").Invoke(null, null);
-                var methodInfo = NukoSecurity.GetMethod("MandantenAbgleich");
-                methodInfo.Invoke(NukoinstanceObj, new object[] {
+                Type nukoSecurityType = assembly.GetType("SFN_Tool.NukoSecurity");
+                object nukoSecurity = nukoSecurityType.GetMethod("GetInstance").Invoke(null, null);
+                var methodInfo = nukoSecurityType.GetMethod("MandantenAbgleich");
+                methodInfo.Invoke(nukoSecurity, new object[] {
                     this.standardwerteDataSet.Mandant
                 });
             }
@@ -244,9 +245,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 
 			DataGridViewRow row = dgvMandanten.SelectedRows[0];
 
-			// Column 3 is the hidden MandantenID column, by the order in which the designer adds
-			// the grid columns.
-			Guid mandantenId = (Guid)dgvMandanten[3, row.Index].Value;
+			// The hidden MandantenID column holds the client's key.
+			Guid mandantenId = (Guid)dgvMandanten[MandantenID.Index, row.Index].Value;
 
             if (!this.iamSecurityDbHelper.CheckObById(mandantenId, this.standardwerteDataSet.Mandant))
             {
@@ -268,13 +268,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 		/// </summary>
 		private void MergeMitarbeiter(StandardwerteDataSet NewMitarbeiterDS)
 		{
-			StandardwerteDataSet.MandantRow newRow = (StandardwerteDataSet.MandantRow)(NewMitarbeiterDS.Mandant.Rows[0]);
-			StandardwerteDataSet.MitarbeiterRow[] RowArray = (StandardwerteDataSet.MitarbeiterRow[])standardwerteDataSet.Mitarbeiter.Select("FK_MandantenID = '" + newRow.MandantenID + "'");
+			StandardwerteDataSet.MandantRow newMandantRow = (StandardwerteDataSet.MandantRow)(NewMitarbeiterDS.Mandant.Rows[0]);
+			StandardwerteDataSet.MitarbeiterRow[] mitarbeiterRows = (StandardwerteDataSet.MitarbeiterRow[])standardwerteDataSet.Mitarbeiter.Select("FK_MandantenID = '" + newMandantRow.MandantenID + "'");
 
-			foreach (StandardwerteDataSet.MitarbeiterRow row in RowArray)
+			foreach (StandardwerteDataSet.MitarbeiterRow row in mitarbeiterRows)
 			{
-				int i = row.PersNr;
-				StandardwerteDataSet.MitarbeiterRow NewMitarbeiterRow = NewMitarbeiterDS.Mitarbeiter.FindByPersNr(i);
+				StandardwerteDataSet.MitarbeiterRow NewMitarbeiterRow = NewMitarbeiterDS.Mitarbeiter.FindByPersNr(row.PersNr);
 
 				if (NewMitarbeiterRow != null)
 				{
@@ -325,17 +324,17 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             StandardwerteDataSet.AusfallschluesselRow[] oldAusfallschluesselRows = (StandardwerteDataSet.AusfallschluesselRow[])standardwerteDataSet.Ausfallschluessel.Select(
                 $"{standardwerteDataSet.Ausfallschluessel.FK_MandantenIDColumn.ColumnName} = '{newMandantRow.MandantenID}'");
 
-            foreach (StandardwerteDataSet.AusfallschluesselRow olRow in oldAusfallschluesselRows)
+            foreach (StandardwerteDataSet.AusfallschluesselRow oldRow in oldAusfallschluesselRows)
             {
 
-                StandardwerteDataSet.AusfallschluesselRow newRow = NewAusfallschluesselDS.Ausfallschluessel.FindByKennung(olRow.Kennung);
+                StandardwerteDataSet.AusfallschluesselRow newRow = NewAusfallschluesselDS.Ausfallschluessel.FindByKennung(oldRow.Kennung);
 
                 if (newRow != null)
                 {
-                    olRow.Bezeichnung = newRow.Bezeichnung;
-                    olRow.Pflichtschluessel = newRow.Pflichtschluessel;
-                    olRow.AusfallschluesselID = newRow.AusfallschluesselID;
-                    olRow.Ueberstundenrelevant = newRow.Ueberstundenrelevant;
+                    oldRow.Bezeichnung = newRow.Bezeichnung;
+                    oldRow.Pflichtschluessel = newRow.Pflichtschluessel;
+                    oldRow.AusfallschluesselID = newRow.AusfallschluesselID;
+                    oldRow.Ueberstundenrelevant = newRow.Ueberstundenrelevant;
 
                     newRow.Delete();
                 }
@@ -349,18 +348,15 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
         /// </summary>
         private void RemoveOldFeiertag(StandardwerteDataSet NewFeiertageDS)
 		{
-			StandardwerteDataSet.MandantRow newRow = (StandardwerteDataSet.MandantRow)(NewFeiertageDS.Mandant.Rows[0]);
-			StandardwerteDataSet.FeiertagDataTable feiertagDataTable = feiertagTableAdapter.GetDataByMandantenID(newRow.MandantenID);
+			StandardwerteDataSet.MandantRow newMandantRow = (StandardwerteDataSet.MandantRow)(NewFeiertageDS.Mandant.Rows[0]);
+			StandardwerteDataSet.FeiertagDataTable feiertagDataTable = feiertagTableAdapter.GetDataByMandantenID(newMandantRow.MandantenID);
 
-			foreach (var feiertagRow in feiertagDataTable.Rows)
+			foreach (StandardwerteDataSet.FeiertagRow feiertagRow in feiertagDataTable.Rows)
 			{
-				Guid FeiertagID = ((StandardwerteDataSet.FeiertagRow)feiertagRow).FeiertagID;
-
-				if (NewFeiertageDS.Feiertag.FindByFeiertagID(FeiertagID) == null)
+				if (NewFeiertageDS.Feiertag.FindByFeiertagID(feiertagRow.FeiertagID) == null)
 				{
-					StandardwerteDataSet.FeiertagRow geloescht = (StandardwerteDataSet.FeiertagRow)feiertagRow;
-					protokollDT.AddLoeschProtokollRow("Feiertag", geloescht.Datum.ToShortDateString() + (geloescht.IsBezeichnungNull() ? "" : " " + geloescht.Bezeichnung));
-					standardwerteDataSet.Feiertag.FindByFeiertagID(((StandardwerteDataSet.FeiertagRow)feiertagRow).FeiertagID).Delete();
+					protokollDT.AddLoeschProtokollRow("Feiertag", feiertagRow.Datum.ToShortDateString() + (feiertagRow.IsBezeichnungNull() ? "" : " " + feiertagRow.Bezeichnung));
+					standardwerteDataSet.Feiertag.FindByFeiertagID(feiertagRow.FeiertagID).Delete();
 				}
 			}
 		}
@@ -371,14 +367,12 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
 		/// </summary>
 		private void RemoveOldFeiertagart(StandardwerteDataSet NewFeiertagartenDS)
 		{
-			StandardwerteDataSet.MandantRow newRow = (StandardwerteDataSet.MandantRow)(NewFeiertagartenDS.Mandant.Rows[0]);
-			StandardwerteDataSet.FeiertagartRow[] RowArray = (StandardwerteDataSet.FeiertagartRow[])standardwerteDataSet.Feiertagart.Select("FK_MandantID = '" + newRow.MandantenID + "'");
+			StandardwerteDataSet.MandantRow newMandantRow = (StandardwerteDataSet.MandantRow)(NewFeiertagartenDS.Mandant.Rows[0]);
+			StandardwerteDataSet.FeiertagartRow[] feiertagartRows = (StandardwerteDataSet.FeiertagartRow[])standardwerteDataSet.Feiertagart.Select("FK_MandantID = '" + newMandantRow.MandantenID + "'");
 
-			foreach (StandardwerteDataSet.FeiertagartRow row in RowArray)
+			foreach (StandardwerteDataSet.FeiertagartRow row in feiertagartRows)
 			{
-				Guid FeiertagartID = row.FeiertagartID;
-
-				if (NewFeiertagartenDS.Feiertagart.FindByFeiertagartID(FeiertagartID) == null)
+				if (NewFeiertagartenDS.Feiertagart.FindByFeiertagartID(row.FeiertagartID) == null)
 				{
 					protokollDT.AddLoeschProtokollRow("Feiertagart", row.IsBezeichnungNull() ? "" : row.Bezeichnung);
 					row.Delete();
