@@ -542,9 +542,6 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
                 // fill standardwerte dataset
                 this.mandantTableAdapter.FillByMandantenID(this.standardwerteDataSet.Mandant, this.mandantenID);
 
-                //refresh mandant
-                StandardwerteDataSet.MandantRow mRow = (StandardwerteDataSet.MandantRow)this.standardwerteDataSet.Mandant.Rows[0];
-
                 // stop binding
                 this.saAuswahlBindingSource.RaiseListChangedEvents = false;
 
