@@ -249,6 +249,21 @@ namespace Tests
                 StandardwerteDataSet.StandardPauseDataTable gespeichert = new StandardwerteDataSet.StandardPauseDataTable();
                 new SW.StandardPauseTableAdapter().FillByMandantenID(gespeichert, client.MandantenID);
                 Assert.Equal(new[] { "12:15", "13:00" }, new[] { gespeichert[0].Von, gespeichert[0].Bis });
+
+                // from the model's second break to a model with one break and back: the break grid follows
+                StandardwerteDataSet ds = Feld<StandardwerteDataSet>(form, "standardwerteDataSet");
+                Guid spaet = Guid.NewGuid();
+                ds.StandardArbeitszeit.Rows.Add(spaet, "Spät", "14:00", "22:30", true, true, true, true, true, false, false, client.KeyArbeit, null, client.MandantenID, false);
+                ds.StandardPause.Rows.Add(Guid.NewGuid(), client.ModellID, "09:00", "09:15");
+                ds.StandardPause.Rows.Add(Guid.NewGuid(), spaet, "18:00", "18:30");
+                Feld<TabControl>(form, "tc_Zeitvorerfassung").SelectedTab = Feld<TabPage>(form, "tp_AzModelle");
+                DataGridView modelle = Feld<DataGridView>(form, "standardArbeitszeitDataGridView");
+                DataGridView pausen = Feld<DataGridView>(form, "standardPauseDataGridView");
+                pausen.CurrentCell = pausen.Rows[1].Cells[0];
+                modelle.CurrentCell = modelle.Rows[1].Cells[0];
+                Assert.Equal(new object[] { "18:00" }, pausen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                modelle.CurrentCell = modelle.Rows[0].Cells[0];
+                Assert.Equal(2, pausen.Rows.Count);
             }
         }
 
@@ -262,14 +277,23 @@ namespace Tests
                 TabControl tabs = Feld<TabControl>(form, "tc_Zeitvorerfassung");
                 tabs.SelectedTab = Feld<TabPage>(form, "tp_Mitarbeiter");
                 DataGridView grid = Feld<DataGridView>(form, "dgvMitarbeiter");
-                // typed into the new row at the end: PersNr, then Name in the row that now holds it
-                foreach (string wert in new[] { "103", "Neu" })
+                // typed into a cell and left; gives the caption of the message that came, null when none
+                Func<int, int, string, string> tippen = (zeile, spalte, wert) => Meldung(() =>
                 {
-                    grid.CurrentCell = wert == "103" ? grid.Rows[grid.Rows.Count - 1].Cells[0] : grid.Rows[grid.CurrentCell.RowIndex].Cells[1];
+                    grid.CurrentCell = grid.Rows[zeile].Cells[spalte];
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = wert;
                     grid.EndEdit();
-                }
+                    Application.DoEvents();
+                });
+                // a Soll that does not parse is refused with its message, in the empty new row at the end (dropped)
+                // as in one with a PersNr and Name (kept), and corrected there
+                Assert.NotNull(tippen(grid.Rows.Count - 1, 3, "abc"));
+                Assert.Null(tippen(grid.Rows.Count - 1, 0, "103"));
+                int neu = grid.CurrentCell.RowIndex;
+                Assert.Null(tippen(neu, 1, "Neu"));
+                Assert.NotNull(tippen(neu, 3, "abc"));
+                Assert.Null(tippen(neu, 3, "150"));
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 BindingSource quelle = Feld<BindingSource>(form, "mitarbeiterUebersichtBindingSource");
                 quelle.RemoveAt(quelle.Find("PersID", client.PersID1)); // as the grid does after the confirmation
@@ -279,7 +303,7 @@ namespace Tests
                 new SW.MitarbeiterTableAdapter().FillByMandantID(gespeichert, client.MandantenID);
                 Assert.Equal(new[] { 102, 103 }, gespeichert.Select(m => m.PersNr).OrderBy(n => n));
                 StandardwerteDataSet.MitarbeiterRow dritter = gespeichert.FindByPersNr(103);
-                Assert.Equal(new object[] { "Neu", client.MandantenID, client.MandantenID }, new object[] { dritter.Name, dritter.FK_MandantenID, dritter.FK_KonfigurationsgruppenID });
+                Assert.Equal(new object[] { "Neu", 150.0, client.MandantenID, client.MandantenID }, new object[] { dritter.Name, dritter["Soll_Jan"], dritter.FK_MandantenID, dritter.FK_KonfigurationsgruppenID });
                 Assert.Contains(dritter.PersNrMitName, Feld<ComboBox>(form, "comboPersNr").AutoCompleteCustomSource.Cast<string>());
                 Assert.Equal(0, new EZ.ArbeitszeitraumTableAdapter().GetDataByArbeitszeitraumID(zeitraum).Rows.Count);
             }
@@ -297,14 +321,20 @@ namespace Tests
                 dialog.Show();
                 ErfassungszeitraumDataSet.MitarbeiterFuerZeitraumDataTable liste = Feld<ErfassungszeitraumDataSet>(dialog, "erfassungszeitraumDataSet").MitarbeiterFuerZeitraum;
                 Assert.DoesNotContain(liste, r => r.Selected);
-                liste.Single(r => r.PersNr == 101).Selected = true;
+                // 101 (the first row) ticked by a click on its box while that is the current cell, then the grid left
+                DataGridView grid = Feld<DataGridView>(dialog, "dgvZeiterfassungExport");
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(false);
+                ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                Feld<Button>(dialog, "bExport").Focus();
                 Feld<TextBox>(dialog, "tbVerschluesselungswort").Text = "geheim";
                 Feld<TextBox>(dialog, "tbFilename").Text = datei;
                 // 102 has no period this month: ticked too, it stops the export with a message
                 liste.Single(r => r.PersNr == 102).Selected = true;
                 Assert.NotNull(Meldung(() => Assert.False((bool)Call(dialog, "SaveFile"))));
                 liste.Single(r => r.PersNr == 102).Selected = false;
-                Assert.True((bool)Call(dialog, "SaveFile"));
+                Meldung(() => Assert.True((bool)Call(dialog, "SaveFile"))); // no message may stop it
             }
 
             DataSet gelesen = Verschlusselung.GetDataSet(datei, "geheim");

@@ -170,16 +170,15 @@ namespace Tests
             return pfad + Path.DirectorySeparatorChar;
         }
 
-        // runs aktion; closes the one MessageBox it shows (modal under Mono) and gives its caption, null when none came
+        // runs aktion; closes each MessageBox it shows (modal under Mono) and gives the caption of the last, null when none came
         public static string Meldung(Action aktion)
         {
             string titel = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
-                timer.Stop();
                 titel = box.Text;
                 box.Close();
             };

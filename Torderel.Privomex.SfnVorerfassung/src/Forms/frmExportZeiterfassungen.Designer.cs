@@ -121,6 +121,8 @@ namespace Torderel.Privomex.SfnVorerfassung.Forms
             this.dgvZeiterfassungExport.Name = "dgvZeiterfassungExport";
             this.dgvZeiterfassungExport.Size = new System.Drawing.Size(768, 317);
             this.dgvZeiterfassungExport.TabIndex = 15;
+            // Mono keeps the current row in edit until another row is chosen; leaving the grid commits it, as .NET does
+            this.dgvZeiterfassungExport.Leave += (sender, e) => this.mitarbeiterFuerZeitraumBindingSource.EndEdit();
             // 
             // mitarbeiterFuerZeitraumBindingSource
             // 
